@@ -4,6 +4,11 @@ using UnityEngine;
 [Serializable]
 public partial class PauseMenu : MonoBehaviour
 {
+    public bool pauseEnabled;
+    public int musicIndex;
+    public int touchIndex;
+    public Font pauseMenuFont;
+
     public virtual void Start()
     {
         this.pauseEnabled = false;
