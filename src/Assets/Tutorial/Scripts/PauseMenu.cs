@@ -33,7 +33,6 @@ public partial class PauseMenu : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (this.musicIndex == 1)
         {
             AudioListener.volume = 0f;
@@ -54,7 +53,7 @@ public partial class PauseMenu : MonoBehaviour
         }
         if (CFInput.GetButtonDown("Pause"))
         {
-            if (this.pauseEnabled == flag)
+            if (this.pauseEnabled)
             {
                 this.pauseEnabled = false;
                 Time.timeScale = 1f;
@@ -71,12 +70,11 @@ public partial class PauseMenu : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag = true;
         GUI.skin.box.fontSize = 60;
         GUI.skin.button.fontSize = 40;
         GUI.skin.box.font = this.pauseMenuFont;
         GUI.skin.button.font = this.pauseMenuFont;
-        if (this.pauseEnabled == flag)
+        if (this.pauseEnabled)
         {
             GUI.Box(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), "Game Paused");
             if (GUI.Button(new Rect(Screen.width / 2.5f, (float) (Screen.height / 5), (float) (Screen.width / 5), (float) (Screen.height / 10)), "Main Menu"))
@@ -127,7 +125,7 @@ public partial class PauseMenu : MonoBehaviour
                     this.touchIndex = 0;
                 }
             }
-            if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.3f, (float) (Screen.width / 5), (float) (Screen.height / 10)), "Resume") && (this.pauseEnabled == flag))
+            if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.3f, (float) (Screen.width / 5), (float) (Screen.height / 10)), "Resume") && this.pauseEnabled)
             {
                 this.pauseEnabled = false;
                 Time.timeScale = 1f;
