@@ -76,12 +76,12 @@ public partial class PauseMenu : MonoBehaviour
         GUI.skin.button.font = this.pauseMenuFont;
         if (this.pauseEnabled)
         {
-            GUI.Box(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), "Game Paused");
-            if (GUI.Button(new Rect(Screen.width / 2.5f, (float) (Screen.height / 5), (float) (Screen.width / 5), (float) (Screen.height / 10)), "Main Menu"))
+            GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), "Game Paused");
+            if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 5, Screen.width / 5, Screen.height / 10), "Main Menu"))
             {
                 Application.LoadLevel("Theme2Scene");
             }
-            if ((this.musicIndex == 0) && GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 2.5f, (float) (Screen.width / 5), (float) (Screen.height / 10)), "Sound on"))
+            if ((this.musicIndex == 0) && GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 2.5f, Screen.width / 5, Screen.height / 10), "Sound on"))
             {
                 if (this.musicIndex == 0)
                 {
@@ -92,7 +92,7 @@ public partial class PauseMenu : MonoBehaviour
                     this.musicIndex = 0;
                 }
             }
-            if ((this.musicIndex == 1) && GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 2.5f, (float) (Screen.width / 5), (float) (Screen.height / 10)), "Sound off"))
+            if ((this.musicIndex == 1) && GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 2.5f, Screen.width / 5, Screen.height / 10), "Sound off"))
             {
                 if (this.musicIndex == 0)
                 {
@@ -103,7 +103,7 @@ public partial class PauseMenu : MonoBehaviour
                     this.musicIndex = 0;
                 }
             }
-            if ((this.touchIndex == 0) && GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.7f, (float) (Screen.width / 5), (float) (Screen.height / 10)), "Touch"))
+            if ((this.touchIndex == 0) && GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.7f, Screen.width / 5, Screen.height / 10), "Touch"))
             {
                 if (this.touchIndex == 0)
                 {
@@ -114,7 +114,7 @@ public partial class PauseMenu : MonoBehaviour
                     this.touchIndex = 0;
                 }
             }
-            if ((this.touchIndex == 1) && GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.7f, (float) (Screen.width / 5), (float) (Screen.height / 10)), "Arrow"))
+            if ((this.touchIndex == 1) && GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.7f, Screen.width / 5, Screen.height / 10), "Arrow"))
             {
                 if (this.touchIndex == 0)
                 {
@@ -125,7 +125,7 @@ public partial class PauseMenu : MonoBehaviour
                     this.touchIndex = 0;
                 }
             }
-            if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.3f, (float) (Screen.width / 5), (float) (Screen.height / 10)), "Resume") && this.pauseEnabled)
+            if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.3f, Screen.width / 5, Screen.height / 10), "Resume") && this.pauseEnabled)
             {
                 this.pauseEnabled = false;
                 Time.timeScale = 1f;
